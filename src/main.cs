@@ -32,7 +32,7 @@ namespace Intel.DAL.Builders
         /// </summary>
         /// <param name="strValue"></param>
         /// <returns></returns>
-        private static string _StripPrefix(string strValue)
+        private static string _StripPrefix(string strValue, Int32 defaultBase)
         {
             String strStripped = strValue;
 
@@ -53,7 +53,7 @@ namespace Intel.DAL.Builders
                     {
                         bHaveValidPrefix = true;
                     }
-                    else if ("bB".IndexOf(cOtherChar) != -1)
+                    else if ("bB".IndexOf(cOtherChar) != -1 && defaultBase != BASE_HEXADECIMAL)
                     {
                         bHaveValidPrefix = true;
 
@@ -98,6 +98,7 @@ namespace Intel.DAL.Builders
         ///      0y, base will be 2  -->binary
         ///      0b, base will be 2 
         ///          But if the string contains a-f or A-F, then base will be 16 --> hex
+        ///          Under a defaultBase of 16, 0b is not a prefix but hex digits.
         /// If the string begins with the prefix:
         ///      0x, base will be 16 --> hex
         /// Should the string not begin with a 0, the base used will be the 
@@ -124,7 +125,7 @@ namespace Intel.DAL.Builders
                     {
                         resultBase = 2;
                     }
-                    else if ("bB".IndexOf(cOtherChar) != -1)
+                    else if ("bB".IndexOf(cOtherChar) != -1 && defaultBase != BASE_HEXADECIMAL)
                      {
                         resultBase = 2;
 
@@ -180,7 +181,7 @@ namespace Intel.DAL.Builders
             // Disregard passed in Base if string has Prefix.
             Int32 base10Num = DetermineBaseFromPrefix(strNumber, numberBase);
             // Strip out the Prefix for conversion to satisfy .Net.
-            strNumber = _StripPrefix(strNumber);
+            strNumber = _StripPrefix(strNumber, numberBase);
             // Convert.ToUInt64 accepts only bases 2, 8, 10 and 16, and throws FormatException on
             // digits invalid for the chosen base and OverflowException above UInt64.MaxValue.
             return Convert.ToUInt64(strNumber, base10Num);

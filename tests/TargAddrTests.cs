@@ -14,6 +14,7 @@ namespace Builders.Tests
         [InlineData("1000P", typeof(TargAddrPhysical), 1000UL, "0x00000000000003E8P")]
         [InlineData("0x2000gpa", typeof(TargAddrGuestPhysical), 0x2000UL, "0x0000000000002000gpa")]
         [InlineData("0x10:2000", typeof(TargAddr2FldVirtual), 0x2000UL, "0x10:0000000000002000")]
+        [InlineData("0x10:0B10", typeof(TargAddr2FldVirtual), 0xB10UL, "0x10:0000000000000B10")]
         [InlineData("0x12345:0x10", typeof(TargAddr2FldVirtual), 0x10UL, "0x2345:0000000000000010")]
         [InlineData("1:2:3", typeof(TargAddr3FldVirtual), 3UL, "0x1:2:0000000000000003")]
         [InlineData("4096", typeof(TargAddr1FldCodeVirtual), 0x1000UL, "0x0000000000001000")]
