@@ -123,11 +123,11 @@ namespace Intel.DAL.Builders
                     // Now check for "yY" (bin) or "xX" (hex).
                     if ("yY".IndexOf(cOtherChar) != -1)
                     {
-                        resultBase = 2;
+                        resultBase = BASE_BINARY;
                     }
                     else if ("bB".IndexOf(cOtherChar) != -1 && defaultBase != BASE_HEXADECIMAL)
                      {
-                        resultBase = 2;
+                        resultBase = BASE_BINARY;
 
                         // When the Prefix is 0b we need to check if the rest of
                         // the string might be binary or hex. 
@@ -145,7 +145,7 @@ namespace Intel.DAL.Builders
                     }
                     else if ("xX".IndexOf(cOtherChar) != -1)
                     {
-                        resultBase = 16;
+                        resultBase = BASE_HEXADECIMAL;
                     }
                     else
                     {
