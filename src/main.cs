@@ -179,12 +179,12 @@ namespace Intel.DAL.Builders
         public static UInt64 ToUInt64(string strNumber, Int32 numberBase)
         {
             // Disregard passed in Base if string has Prefix.
-            Int32 base10Num = DetermineBaseFromPrefix(strNumber, numberBase);
+            Int32 baseFromPrefix = DetermineBaseFromPrefix(strNumber, numberBase);
             // Strip out the Prefix for conversion to satisfy .Net.
             strNumber = _StripPrefix(strNumber, numberBase);
             // Convert.ToUInt64 accepts only bases 2, 8, 10 and 16, and throws FormatException on
             // digits invalid for the chosen base and OverflowException above UInt64.MaxValue.
-            return Convert.ToUInt64(strNumber, base10Num);
+            return Convert.ToUInt64(strNumber, baseFromPrefix);
         }
 
         public static TargAddr FromString(string strAddr)
