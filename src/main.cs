@@ -1,5 +1,4 @@
 using System;
-using Intel.DAL.Builders;
 
 namespace Intel.DAL.Builders
 {
