@@ -400,7 +400,7 @@ namespace Intel.DAL.Builders
     }
 
     /// <summary>
-    /// 1-fieldnTargCodeAddrVirtual - 
+    /// TargAddr1FldCodeVirtual - 
     /// </summary>
     [Serializable]
     public class TargAddr1FldCodeVirtual : TargAddrVirtual
@@ -434,7 +434,7 @@ namespace Intel.DAL.Builders
     }
 
     /// <summary>
-    ///  TargDsideAddrVirtual -
+    ///  TargAddr1FldDataVirtual -
     /// </summary>
     [Serializable]
     public class TargAddr1FldDataVirtual : TargAddrVirtual
@@ -467,7 +467,7 @@ namespace Intel.DAL.Builders
     }
 
     /// <summary>
-    ///  TargStackAddrVirtual -
+    ///  TargAddr1FldStackVirtual -
     /// </summary>
     [Serializable]
     public class TargAddr1FldStackVirtual : TargAddrVirtual
